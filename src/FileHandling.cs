@@ -257,7 +257,7 @@ namespace VelleTor
                 // The font file must sit in the application's startup folder as name + ".TTF".
                 // IDENTITY_H with embedding on writes the glyphs into the PDF, so Indic and Urdu
                 // text shows correctly on machines without the font. The size is 10 points.
-                iTextSharp.text.Font mangal = new iTextSharp.text.Font(BaseFont.CreateFont(currdirectory + "\\"+fontpath+".TTF", BaseFont.IDENTITY_H, true), 10);
+                iTextSharp.text.Font mangal = new iTextSharp.text.Font(BaseFont.CreateFont(Path.Combine(currdirectory, fontpath + ".TTF"), BaseFont.IDENTITY_H, true), 10);
                 Paragraph par_1 = new Paragraph(strText, mangal);
                 doc_1.Add(par_1);
                 // Close finishes the PDF and writes it out through the file stream.
@@ -316,7 +316,7 @@ namespace VelleTor
                         fontpath = "UrduNastaliqUnicodeRegular";
                         break;
                 }
-                iTextSharp.text.Font mangal = new iTextSharp.text.Font(BaseFont.CreateFont(currdirectory + "\\" + fontpath + ".TTF", BaseFont.IDENTITY_H, true), 10);
+                iTextSharp.text.Font mangal = new iTextSharp.text.Font(BaseFont.CreateFont(Path.Combine(currdirectory, fontpath + ".TTF"), BaseFont.IDENTITY_H, true), 10);
                 for (int pgcnt = 0; pgcnt < strText.Count(); pgcnt++)
                 {
                     // Each page of text begins on a new PDF page.
@@ -377,7 +377,7 @@ namespace VelleTor
                             break;
                     }
 
-                    iTextSharp.text.Font mangal = new iTextSharp.text.Font(BaseFont.CreateFont(currdirectory + "\\" + fontpath + ".TTF", BaseFont.IDENTITY_H, true), 10);
+                    iTextSharp.text.Font mangal = new iTextSharp.text.Font(BaseFont.CreateFont(Path.Combine(currdirectory, fontpath + ".TTF"), BaseFont.IDENTITY_H, true), 10);
                 for (int pgcnt = 0; pgcnt < strText.Count(); pgcnt++)
                 {
                     iTextSharp.text.Document doc_1 = new iTextSharp.text.Document();

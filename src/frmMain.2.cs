@@ -445,7 +445,7 @@ namespace VelleTor
                 newBitmap = new Bitmap(videoSourcePlayer1.GetCurrentVideoFrame());
 
                 //Create image path variable
-                string tmpPath = currdirectory + "\\scannedimages\\";
+                string tmpPath = scannedImagespath;
 
                 //Increment image count
                 imgCount = imgCount + 1;
@@ -506,7 +506,7 @@ namespace VelleTor
                 newBitmap = new Bitmap(videoSourcePlayer1.GetCurrentVideoFrame());
 
                 //Create image path variable
-                string tmpPath = currdirectory + "\\scannedimages\\";
+                string tmpPath = scannedImagespath;
 
                 //Increment image count
                 imgCount = imgCount + 1;
@@ -686,15 +686,15 @@ namespace VelleTor
             //Save image at my document//
 
             string tmpMyDocPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            if (!Directory.Exists(tmpMyDocPath + "\\HindiScanToSpeech"))
+            if (!Directory.Exists(Path.Combine(tmpMyDocPath, "HindiScanToSpeech")))
             {
-                Directory.CreateDirectory(tmpMyDocPath + "\\HindiScanToSpeech");
+                Directory.CreateDirectory(Path.Combine(tmpMyDocPath, "HindiScanToSpeech"));
             }
 
 
             //END - Save Image at MyDocs//
             //Set default path in saveFileDialog
-            svFlDialog.InitialDirectory = tmpMyDocPath + "\\HindiScanToSpeech";
+            svFlDialog.InitialDirectory = Path.Combine(tmpMyDocPath, "HindiScanToSpeech");
             svFlDialog.RestoreDirectory = true;
             svFlDialog.Title = "Save in PDF file";
             svFlDialog.DefaultExt = "pdf";
@@ -767,7 +767,7 @@ namespace VelleTor
                     for (int pgNo = 1; pgNo <= ScandimgCount; pgNo++)
                     {
                         //Save images
-                        File.Copy(scannedImagespath + "img" + pgNo.ToString() + ".jpg", sPath + "\\img" + pgNo.ToString() + ".jpg");
+                        File.Copy(scannedImagespath + "img" + pgNo.ToString() + ".jpg", Path.Combine(sPath, "img" + pgNo.ToString() + ".jpg"));
                     }
                     MessageBox.Show("Images has been saved!");
                     Cursor_Default();
@@ -1265,8 +1265,8 @@ namespace VelleTor
                     intialDir = Path.GetDirectoryName(open.FileNames[0]);
                     foreach (String file in open.FileNames)
                     {
-                        // The display name is the last backslash-separated part of the path.
-                        string[] files = file.Split('\\');
+                        // The display name is the last part of the path.
+                        string[] files = file.Split(Path.DirectorySeparatorChar);
                         lstBoxPages.Items.Add(files[(files.Length - 1)] + "^" + file);
                     }
                     //Set sored
@@ -1315,7 +1315,7 @@ namespace VelleTor
                 if (open.ShowDialog() == DialogResult.OK)
                 {
                     string pdfPath = open.FileName;
-                    ExtractImagesFromPDF(pdfPath);
+                    ExtractImagesFromTextPDF(pdfPath);
                     if (lstBoxPages.Items.Count > 0)
                     {
                         //Set Selected Index
@@ -1389,8 +1389,6 @@ namespace VelleTor
                 openFileDialog1.FilterIndex = 1;
                 //Create List to store PDF Images Path
                 List<string> pdfImgPath = new List<string>();
-                //Intialize class PDFtoImage
-                PDFToImage objPDFToImage = new PDFToImage();
                 if (openFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     //Clear All And StartNew

@@ -12,25 +12,18 @@ using AForge.Video.DirectShow;
 using AForge.Vision;
 using System.Speech;
 using System.Speech.Synthesis;
-using OCR.DocumentManager;
 using System.Data.SqlClient;
 using FileStream = System.IO.FileStream;
 using NAudio;
 using NAudio.Wave;
 using NAudio.Lame;
-using OCR.Hardware.Scanner;
-using OCR;
 
 using System.Management;
 
 using System.IO;
-using OfficeOpenXml;
 
 
-using Ghostscript;
 using Ghostscript.NET;
-using Ghostscript.NET.Processor;
-using Ghostscript.NET.Rasterizer;
 using System.Media;
 using VelleTor.Properties;
 
@@ -271,9 +264,9 @@ namespace VelleTor
                 folderBrowserDialog1.SelectedPath = intialDir;
                 if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    // A trailing backslash is added so that callers can append file names
+                    // A trailing separator is added so that callers can append file names
                     // directly.
-                    return folderBrowserDialog1.SelectedPath + "\\";
+                    return folderBrowserDialog1.SelectedPath + Path.DirectorySeparatorChar;
                 }
                 else
                 {
@@ -488,6 +481,22 @@ namespace VelleTor
                     Settings.Default.Save();
                     SetRecognizedTextBoxColors();
                 }
+            }
+            catch (Exception ex)
+            {
+            }
+        }
+        public void SetRecognizedTextBoxColors()
+        {
+            try
+            {
+                // Colour names are kept as the menus show them, some with spaces ("Light Coral").
+                Color backColor = Color.FromName(GlobalVar.BackColor.Replace(" ", ""));
+                Color foreColor = Color.FromName(GlobalVar.ForeColor.Replace(" ", ""));
+                lblRecognized.BackColor = backColor;
+                lblRecognized.ForeColor = foreColor;
+                lblHighlighted.BackColor = backColor;
+                lblHighlighted.ForeColor = foreColor;
             }
             catch (Exception ex)
             {

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Management;
 using System.Speech.Synthesis;
-using System.Speech.AudioFormat;
 using AForge.Video;
 using AForge.Video.DirectShow;
 using VelleTor.velletor;
@@ -983,7 +982,7 @@ namespace VelleTor
                 {
                     if (item.Contains(".jpg") || item.Contains(".jpeg"))
                     {
-                        string[] imgFullPath = item.Split('\\');
+                        string[] imgFullPath = item.Split(Path.DirectorySeparatorChar);
                         // Stored as "file name^full path". Both the worker and the save step split
                         // on the caret.
                         lstBoxPages.Items.Add(imgFullPath[imgFullPath.Length - 1] + "^" + item);
@@ -1218,6 +1217,8 @@ namespace VelleTor
                     {
                         loginToolStripMenuItem.Text = "Login";
                         lblOCRPages.Text = "";
+                        RecognitionMenu.Enabled = false;
+                        recognizetoolStripButton1.Enabled = false;
                     }
             }
             catch (Exception ex)
@@ -1270,7 +1271,7 @@ namespace VelleTor
                 // Page files are expected as img1.jpg, img2.jpg and so on under "scannedimages" in
                 // currdirectory. The list entry uses the "img-N.jpg^path" form that the worker and
                 // save code split on the caret.
-                var ImgDirecPath = currdirectory + "\\scannedimages\\";
+                var ImgDirecPath = scannedImagespath;
                 if (imgCount > 0)
                 {
                     for (int i = 1; i <= imgCount; i++)

@@ -16,6 +16,7 @@ namespace VelleTor
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.OpenPDFToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.openTextPDFToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.masterfoldertoolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -169,6 +170,7 @@ namespace VelleTor
             this.toolStripSeparator1,
             this.OpenPDFToolStripMenuItem,
             this.openTextPDFToolStripMenuItem,
+            this.masterfoldertoolStripMenuItem,
             this.toolStripSeparator4,
             this.toolStripSeparator5,
             this.exitToolStripMenuItem,
@@ -237,6 +239,13 @@ namespace VelleTor
             this.openTextPDFToolStripMenuItem.Text = "Open PDF";
             this.openTextPDFToolStripMenuItem.Click += new System.EventHandler(this.openTextPDFToolStripMenuItem_Click);
             this.openTextPDFToolStripMenuItem.MouseHover += new System.EventHandler(this.openTextPDFToolStripMenuItem_MouseHover);
+            // 
+            // masterfoldertoolStripMenuItem
+            // 
+            this.masterfoldertoolStripMenuItem.Name = "masterfoldertoolStripMenuItem";
+            this.masterfoldertoolStripMenuItem.Size = new System.Drawing.Size(223, 26);
+            this.masterfoldertoolStripMenuItem.Text = "Recognize master folder";
+            this.masterfoldertoolStripMenuItem.Click += new System.EventHandler(this.masterfoldertoolStripMenuItem_Click);
             // 
             // toolStripSeparator4
             // 

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Speech.Synthesis;
-using Ghostscript.NET.Rasterizer;
 using Saraff.Twain;
-using Google.Api.Gax.Grpc;
 using Google.Cloud.Vision.V1;
 using System.Threading;
 using AForge.Controls;
@@ -12,6 +10,7 @@ using AForge.Video.DirectShow;
 using AForge.Vision.Motion;
 using Keys = System.Windows.Forms.Keys;
 using System.Drawing;
+using System.IO;
 using System.Runtime.InteropServices;
 using AForge.Video;
 using VelleTor.Properties;
@@ -169,6 +168,7 @@ namespace VelleTor
         private System.Windows.Forms.ToolStripMenuItem OpenDoctoolStripMenuItem;
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.Windows.Forms.ToolStripMenuItem openTextPDFToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem masterfoldertoolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
@@ -269,7 +269,7 @@ namespace VelleTor
             lstBoxPages.GotFocus += new EventHandler(lstBoxPages_GotFocus);
 
             // Path ends in a separator so file names can be appended directly.
-            scannedImagespath = currdirectory + "\\scannedimages\\";
+            scannedImagespath = Path.Combine(currdirectory, "scannedimages") + Path.DirectorySeparatorChar;
             // Order matters: initDefaultSettings fills GlobalVar with rate, volume, voice and
             // device index, which initSpeechSynth and initDeviceSourceId then read.
             initDefaultSettings();
@@ -279,6 +279,7 @@ namespace VelleTor
 
 
             objGoogleOCR = new GoogleOCR();
+            objHindiOCR = new HindiOCR();
 
             panel2.Width = tabPageTextView.Width;
             panel2.Height = tabPageTextView.Height;

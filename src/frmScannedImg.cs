@@ -20,7 +20,7 @@ namespace VelleTor
         /// <summary>
         /// Pages are stored as img1.jpg..imgN.jpg with no gaps.
         /// </summary>
-        string imgpath = Application.StartupPath + @"\scannedimages\";
+        string imgpath = Path.Combine(Application.StartupPath, "scannedimages") + Path.DirectorySeparatorChar;
         private frmMessagebox msgbox;
         /// <summary>
         /// One entry per 90° clockwise turn. Repeated clicks add duplicates, and four entries for
