@@ -641,12 +641,15 @@ namespace VelleTor
                 {
                     //Call the question if save images window
                     frmSaveDialog frmSave = new frmSaveDialog();
-                    // Whatever the answer, the pages are cleared afterwards. Only Yes saves them
-                    // first.
+                    // Yes saves the pages first and No drops them; Cancel keeps them.
                     DialogResult dlgRes = frmSave.ShowDialog();
                     if (dlgRes == DialogResult.Yes)
                     {
                         saveImagesasPDF();
+                    }
+                    if (dlgRes == DialogResult.Cancel)
+                    {
+                        return;
                     }
                 }
                 //New file; clear all 

@@ -60,9 +60,9 @@ namespace VelleTor
             for (int iss = 1; iss <= imagescnt; iss++)
             {
                 Image img = Image.FromFile(imgpath + "img" + iss + ".jpg");
-                imglstScannedImg.Images.Add(img);
-                // Disposing releases the lock Image.FromFile holds on the file, so it can be
-                // renamed or overwritten later.
+                imglstScannedImg.Images.Add((Image)img.Clone());
+                // The list keeps a copy, so disposing releases the lock Image.FromFile holds on the
+                // file, and it can be renamed or overwritten later.
                 img.Dispose();
                 ListViewItem it = new ListViewItem();
                 it.Text = iss.ToString();

@@ -74,8 +74,7 @@ namespace VelleTor
                 if(txtSourceMaster.Text == "")
                 {
                     lblmsg.Text = "please select Source Master folder!";
-                    // The button's OK result is applied before Click runs. Resetting it to None
-                    // keeps the dialog open so the message can be read.
+                    // DialogResult stays None, which keeps the dialog open so the message can be read.
                     DialogResult = DialogResult.None;
                     return;
                 }
@@ -88,8 +87,8 @@ namespace VelleTor
                 }
                 sourceMaster = txtSourceMaster.Text;
                 destinationMaster = txtDestinationMaster.Text;
-                // DialogResult stays OK, so the caller can tell a confirmed choice from Close.
-                this.Close();
+                // DialogResult OK closes the dialog, so the caller can tell a confirmed choice from Close.
+                DialogResult = DialogResult.OK;
             }
             catch (Exception)
             {
@@ -188,7 +187,6 @@ namespace VelleTor
             // 
             // btnStartProcess
             // 
-            btnStartProcess.DialogResult = DialogResult.OK;
             btnStartProcess.Font = new Font("Microsoft Sans Serif", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             btnStartProcess.Location = new Point(275, 196);
             btnStartProcess.Name = "btnStartProcess";
