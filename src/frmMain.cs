@@ -218,6 +218,8 @@ namespace VelleTor
         {
             try
             {
+                // Mono stacks the allowance label under the menu strip it overlaps.
+                lblOCRPages.BringToFront();
                 // The stored user ID is encrypted; a value that decrypts to zero or less is
                 // treated as logged out, and a value that fails to decrypt or parse jumps to the
                 // outer catch, skipping all the setup below.

@@ -144,6 +144,16 @@ namespace VelleTor.Tests
             i16(Wd + 152, new[] { 93 });
             i32(Wd + 154 + 33 * 8, new[] { 0, 21 });
             Encoding.Unicode.GetBytes(text).CopyTo(f, Wd + 0x800);
+            // A font table and a stylesheet, as Word writes them: without them antiword now and then reads past
+            // the table stream and crashes.
+            byte[] font = Encoding.Unicode.GetBytes("Times New Roman\0"), normal = Encoding.Unicode.GetBytes("Normal\0");
+            i16(Tbl + 0x200, new[] { 1, 0, (39 + font.Length) | 0x1600, 0x0190 });
+            font.CopyTo(f, Tbl + 0x200 + 44);
+            i32(Wd + 154 + 15 * 8, new[] { 0x200, 44 + font.Length });
+            i16(Tbl + 0x400, new[] { 18, 1, 10, 1, 0, 0, 0, 0, 0, 0, 18 + normal.Length, 0, 0xFFF1, 2, 0, 0, 6 });
+            normal.CopyTo(f, Tbl + 0x400 + 34);
+            i16(Tbl + 0x400 + 34 + normal.Length, new[] { 2, 0, 0 });
+            i32(Wd + 154 + 8, new[] { 0x400, 40 + normal.Length });
             f[Tbl] = 2;
             i32(Tbl + 1, new[] { 16, 0, ccp });
             i32(Tbl + 15, new[] { 0x800 });

@@ -63,23 +63,21 @@ namespace VelleTor.Tests
                 {
                     return DialogResult.OK;
                 }
-                // Mono's file dialog lists its folder on a thread of its own and hands the list to the dialog
-                // through BeginInvoke, which ends the process when the dialog is already closed: let it list first.
                 if (!fileDialogs.Contains(f.Text))
                 {
                     fileDialogs.Add(f.Text);
                     seen.Restart();
                 }
-                if (seen.ElapsedMilliseconds < 1000)
+                if (target != null)
                 {
-                    return null;
+                    return Ui.Choose(f, target);
                 }
-                if (target == null)
+                // Cancel after the dialog has listed its folder, as Ui.Choose answers.
+                if (seen.ElapsedMilliseconds >= 1000)
                 {
                     f.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
-                    return null;
                 }
-                return Ui.Choose(f, target);
+                return null;
             };
             int before = Ui.Shown.Count;
             Ui.Call(main, "SaveRecogTextToolStripMenuItem_Click", main, EventArgs.Empty);
