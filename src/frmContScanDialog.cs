@@ -5,13 +5,13 @@ namespace VelleTor
 {
     /// <summary>
     /// Asked between pages of a continuous scan: OK (Enter) scans the next page, Cancel (Esc) stops.
+    /// The message box's own form, under its own title.
     /// </summary>
-    public partial class frmContScanDialog : Form
+    public class frmContScanDialog : frmMessagebox
     {
-        public frmContScanDialog(string msg)
+        public frmContScanDialog(string msg) : base(msg)
         {
-            InitializeComponent();
-            lblMsg.Text = msg;
+            this.Text = "Continuous scan";
         }
     }
 }
