@@ -10,17 +10,10 @@ namespace VelleTor.Tests
 {
     public class BrailleTests
     {
-        static string NewDir()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "braille-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         [Fact]
         public void TranslateToBrailleShowsSavesAndEmbossesBothPages()
         {
-            string dir = NewDir();
+            string dir = Ui.NewFolder("braille");
             string docx = Path.Combine(dir, "two.docx");
             string brf = Path.Combine(dir, "out.brf");
             using (var doc = WordprocessingDocument.Create(docx, DocumentFormat.OpenXml.WordprocessingDocumentType.Document))

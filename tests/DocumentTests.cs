@@ -62,9 +62,9 @@ namespace VelleTor.Tests
                 Assert.Equal(new[] { "Page-1", "Page-2" }, list.Items.Cast<string>());
                 Assert.Equal("One a.\n\nOne b.", text.Text);
                 Assert.Equal("Open file success!", Ui.Get<Label>(main, "lblRecognizing").Text);
-                Key(main, Keys.PageDown);
+                Ui.Key(main, Keys.PageDown);
                 Assert.Equal(Hindi + " Two.", text.Text);
-                Key(main, Keys.PageUp);
+                Ui.Key(main, Keys.PageUp);
                 Assert.Equal("One a.\n\nOne b.", text.Text);
             });
         }
@@ -107,17 +107,12 @@ namespace VelleTor.Tests
                 var list = Ui.Get<ListBox>(main, "lstBoxPages");
                 Assert.Equal(new[] { "img-1.jpg", "img-2.jpg" }, list.Items.Cast<string>().Select(s => s.Split('^')[0]));
                 Assert.Equal(Path.Combine(dir, "img2.jpg"), list.Items[1].ToString().Split('^')[1]);
-                Key(main, Keys.PageDown);
+                Ui.Key(main, Keys.PageDown);
                 var image = Ui.Get<PictureBox>(main, "pctBoxScanned").Image;
                 Assert.Equal(new Size(800, 600), image.Size);
                 Assert.Equal("This page is not recognized", Ui.Get<Label>(main, "lblRecognized").Text);
                 Ui.Call(main, "ClearAllAndStartNew");
             });
-        }
-
-        static void Key(frmMain main, Keys key)
-        {
-            Ui.Call(main, "ProcessCmdKey", new Message(), key);
         }
 
         /// <summary>

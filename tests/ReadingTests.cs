@@ -24,7 +24,7 @@ namespace VelleTor.Tests
 
         static void Key(frmMain main, Keys key)
         {
-            Assert.True((bool)Ui.Call(main, "ProcessCmdKey", new Message(), key));
+            Assert.True(Ui.Key(main, key));
         }
 
         static string Shown(frmMain main)

@@ -20,13 +20,6 @@ namespace VelleTor.Tests
         const string Page1 = "The first page tells of a quiet river town.\n\n" + Hindi;
         const string Page2 = "The second page speaks of the mountains beyond it.";
 
-        static string NewFolder()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "savetext-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         /// <summary>Two pages as File > Open Doc lists them, the first one selected.</summary>
         static frmMain OpenTwoPages()
         {
@@ -100,7 +93,7 @@ namespace VelleTor.Tests
             Ui.Run(() =>
             {
                 frmMain main = OpenTwoPages();
-                string file = Path.Combine(NewFolder(), "all.txt");
+                string file = Path.Combine(Ui.NewFolder("savetext"), "all.txt");
                 Save(main, "rdoAllPages", "rdoTextFile", file);
                 byte[] bytes = File.ReadAllBytes(file);
                 Assert.Equal(new byte[] { 0xFF, 0xFE }, bytes.Take(2));
@@ -123,7 +116,7 @@ namespace VelleTor.Tests
                     pages.Items.Add("img-" + i + ".jpg^" + scanned + "img" + i + ".jpg");
                     main.setImageRecogText(scanned + "img" + i + ".jpg", i == 1 ? Page1 : Page2);
                 }
-                string dir = NewFolder();
+                string dir = Ui.NewFolder("savetext");
                 Save(main, "rdoAllPages", "rdoTextFile", dir, "rdoSeparateFile");
                 Assert.Equal(new[] { "img-1.txt", "img-2.txt" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(x => x));
                 Assert.Equal(Page2, File.ReadAllText(Path.Combine(dir, "img-2.txt"), Encoding.Unicode));
@@ -136,7 +129,7 @@ namespace VelleTor.Tests
             Ui.Run(() =>
             {
                 frmMain main = OpenTwoPages();
-                string dir = NewFolder();
+                string dir = Ui.NewFolder("savetext");
                 Save(main, "rdoCurrPage", "rdoWordFile", Path.Combine(dir, "page.rtf"));
                 using (var rtf = new RichTextBox())
                 {
@@ -159,7 +152,7 @@ namespace VelleTor.Tests
             Ui.Run(() =>
             {
                 frmMain main = OpenTwoPages();
-                string dir = NewFolder();
+                string dir = Ui.NewFolder("savetext");
                 Save(main, "rdoCurrPage", "rdoMP3File", Path.Combine(dir, "page.mp3"));
                 Run("lame", "--quiet --decode \"" + Path.Combine(dir, "page.mp3") + "\" \"" + Path.Combine(dir, "page.wav") + "\"");
                 using (var wave = new WaveFileReader(Path.Combine(dir, "page.wav")))
@@ -176,7 +169,7 @@ namespace VelleTor.Tests
             Ui.Run(() =>
             {
                 frmMain main = Ui.StartMain();
-                string dir = NewFolder();
+                string dir = Ui.NewFolder("savetext");
                 Assert.Empty(Save(main, "rdoCurrPage", "rdoTextFile", Path.Combine(dir, "x.txt")));
                 Assert.Contains(Ui.Shown, s => s.Contains("No page is selected or Current page is not recognized yet!"));
                 Assert.Empty(Save(main, "rdoAllPages", "rdoPdfFile", Path.Combine(dir, "x.pdf")));

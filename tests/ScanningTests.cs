@@ -47,13 +47,6 @@ namespace VelleTor.Tests
             return Enumerable.Range(1, n).Select(i => Look(Path.Combine(Pages, "img" + i + ".jpg"))).ToList();
         }
 
-        static string TempDir()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "scantest-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         static void ClearPages()
         {
             Directory.CreateDirectory(Pages);
@@ -85,7 +78,7 @@ namespace VelleTor.Tests
         static frmMain MainWithScanner(int n)
         {
             ClearPages();
-            string dir = TempDir();
+            string dir = Ui.NewFolder("scantest");
             for (int i = 1; i <= n; i++)
             {
                 MakePage(Path.Combine(dir, "page" + i + ".jpg"), 100 + 10 * i, 300);
@@ -172,7 +165,7 @@ namespace VelleTor.Tests
             Ui.Run(() =>
             {
                 ClearPages();
-                string dir = TempDir();
+                string dir = Ui.NewFolder("scantest");
                 MakePage(Path.Combine(dir, "a.jpg"), 320, 240);
                 MakePage(Path.Combine(dir, "b.jpg"), 640, 480);
                 Environment.SetEnvironmentVariable("VELLETOR_CAMERA_DIR", dir);
@@ -247,7 +240,7 @@ namespace VelleTor.Tests
             Ui.Run(() =>
             {
                 var main = MainWithPages(3);
-                string pdf = Path.Combine(TempDir(), "book.pdf");
+                string pdf = Path.Combine(Ui.NewFolder("scantest"), "book.pdf");
                 Ui.Answer = f => Ui.Choose(f, pdf);
                 Ui.Call(main, "saveImagesasPDFToolStripMenuItem_Click", null, EventArgs.Empty);
                 var reader = new iTextSharp.text.pdf.PdfReader(pdf);
