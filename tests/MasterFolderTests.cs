@@ -84,24 +84,13 @@ namespace VelleTor.Tests
                 ChooseFolders(main, src, dst);
                 Assert.True(Ui.Get<Timer>(main, "tmrFetchingfiles").Enabled);
 
-                // Each page's progress form closes itself: it is recorded here (it runs on the worker's thread) and
-                // left to finish.
+                // Each page's progress form runs on the worker's thread and closes itself. Under Mono two threads
+                // drawing at once can abort the process, so this thread draws nothing while a page is under way: it
+                // only looks at the form (recorded here) and waits for the program's DoWork handler to return.
                 var progress = new List<string>();
                 var savePaths = new Dictionary<string, string>();
-                Ui.Answer = f =>
-                {
-                    if (f is frmimgProcess)
-                    {
-                        string text = Ui.Get<Label>(f, "lblMsg").Text;
-                        if (!progress.Contains(text))
-                        {
-                            progress.Add(text);
-                        }
-                        savePaths[Ui.Get<string>(f, "imgPath")] = Ui.Get<string>(f, "saveFilePath");
-                        return null;
-                    }
-                    return DialogResult.OK;
-                };
+                bool pageDone = false;
+                Ui.Get<System.ComponentModel.BackgroundWorker>(main, "backgroundWorkerRecogSourceMaster").DoWork += (s, e) => pageDone = true;
                 // The steps the 5 s and 8 s timers call, run as soon as the program enables them.
                 var fetch = Ui.Get<Timer>(main, "tmrFetchingfiles");
                 var worker = Ui.Get<Timer>(main, "tmrCallWorkerSourceMaster");
@@ -113,7 +102,29 @@ namespace VelleTor.Tests
                     }
                     if (worker.Enabled)
                     {
+                        pageDone = false;
                         Ui.Call(main, "tmrCallWorkerSourceMaster_Tick", null, EventArgs.Empty);
+                        var end = DateTime.Now.AddSeconds(30);
+                        while (!pageDone && DateTime.Now < end)
+                        {
+                            try
+                            {
+                                foreach (var f in Application.OpenForms.OfType<frmimgProcess>().ToArray())
+                                {
+                                    string text = Ui.Get<Label>(f, "lblMsg").Text;
+                                    if (!progress.Contains(text))
+                                    {
+                                        progress.Add(text);
+                                    }
+                                    savePaths[Ui.Get<string>(f, "imgPath")] = Ui.Get<string>(f, "saveFilePath");
+                                }
+                            }
+                            catch (InvalidOperationException)
+                            {
+                                // The worker opened or closed the form meanwhile: looked at again.
+                            }
+                            System.Threading.Thread.Sleep(10);
+                        }
                     }
                     return Ui.Shown.Any(s => s.Contains("Save recognized text is completed!"));
                 });
