@@ -14,7 +14,7 @@ namespace VelleTor.Tests
     public class DocumentTests
     {
         const string Hindi = "दूसरा पृष्ठ।";
-        static readonly string Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "documenttests")).FullName;
+        static readonly string Dir = Ui.NewFolder("documenttests");
 
         static Paragraph Para(params OpenXmlElement[] runs)
         {

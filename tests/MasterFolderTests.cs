@@ -16,23 +16,6 @@ namespace VelleTor.Tests
     /// </summary>
     public class MasterFolderTests
     {
-        static readonly string Root = Path.Combine(Path.GetTempPath(), "MasterFolderTests");
-
-        public MasterFolderTests()
-        {
-            if (Directory.Exists(Root))
-            {
-                Directory.Delete(Root, true);
-            }
-        }
-
-        static string NewFolder()
-        {
-            string dir = Path.Combine(Root, Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            return dir;
-        }
-
         static string Page(string dir, string name)
         {
             Directory.CreateDirectory(dir);
@@ -77,7 +60,7 @@ namespace VelleTor.Tests
         {
             Ui.Run(() =>
             {
-                string src = NewFolder(), dst = NewFolder();
+                string src = Ui.NewFolder("masterfolder"), dst = Ui.NewFolder("masterfolder");
                 string p1 = Page(Path.Combine(src, "a"), "p1.jpg");
                 string p2 = Page(Path.Combine(src, "b"), "p2.jpg");
                 var main = Ui.StartMain();
@@ -147,7 +130,7 @@ namespace VelleTor.Tests
         {
             Ui.Run(() =>
             {
-                string src = NewFolder(), dst = NewFolder();
+                string src = Ui.NewFolder("masterfolder"), dst = Ui.NewFolder("masterfolder");
                 string p1 = Page(Path.Combine(src, "a"), "p1.jpg");
                 string p2 = Page(Path.Combine(src, "b", "c"), "p2.jpeg");
                 File.WriteAllText(Path.Combine(src, "b", "notes.txt"), "not a page");
@@ -177,9 +160,9 @@ namespace VelleTor.Tests
         {
             Ui.Run(() =>
             {
-                string src = NewFolder();
+                string src = Ui.NewFolder("masterfolder");
                 var main = Ui.StartMain();
-                ChooseFolders(main, "", NewFolder());
+                ChooseFolders(main, "", Ui.NewFolder("masterfolder"));
                 ChooseFolders(main, src, "");
 
                 Assert.Contains(Ui.Shown, s => s.StartsWith("Select Master Folder") && s.Contains("please select Source Master folder!"));

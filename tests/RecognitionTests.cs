@@ -16,7 +16,7 @@ namespace VelleTor.Tests
     public class RecognitionTests
     {
         const string Less = "Your Remaining OCR pages are Less, Please Recharge OCR Pages and Try again!";
-        static readonly string Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "recognitiontests")).FullName;
+        static readonly string Dir = Ui.NewFolder("recognitiontests");
 
         public RecognitionTests()
         {

@@ -40,7 +40,6 @@ namespace VelleTor.Tests
         static List<string> Save(frmMain main, string of, string kind, string target, string into = "rdoSingleFile")
         {
             var fileDialogs = new List<string>();
-            var seen = Stopwatch.StartNew();
             Ui.Answer = f =>
             {
                 var dlg = f as frmSaveRecognizeText;
@@ -59,18 +58,8 @@ namespace VelleTor.Tests
                 if (!fileDialogs.Contains(f.Text))
                 {
                     fileDialogs.Add(f.Text);
-                    seen.Restart();
                 }
-                if (target != null)
-                {
-                    return Ui.Choose(f, target);
-                }
-                // Cancel after the dialog has listed its folder, as Ui.Choose answers.
-                if (seen.ElapsedMilliseconds >= 1000)
-                {
-                    f.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
-                }
-                return null;
+                return Ui.Choose(f, target);
             };
             int before = Ui.Shown.Count;
             Ui.Call(main, "SaveRecogTextToolStripMenuItem_Click", main, EventArgs.Empty);
