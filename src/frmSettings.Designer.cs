@@ -31,10 +31,6 @@ namespace VelleTor
             this.nudReadingSpeed = new System.Windows.Forms.NumericUpDown();
             this.lblReadingVoice = new System.Windows.Forms.Label();
             this.cmbReadingVoice = new System.Windows.Forms.ComboBox();
-            this.lblBackColor = new System.Windows.Forms.Label();
-            this.cmbBackColor = new System.Windows.Forms.ComboBox();
-            this.lblForeColor = new System.Windows.Forms.Label();
-            this.cmbForeColor = new System.Windows.Forms.ComboBox();
             this.chkScannedImage = new System.Windows.Forms.CheckBox();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
@@ -132,79 +128,10 @@ namespace VelleTor
             this.cmbReadingVoice.Size = new System.Drawing.Size(250, 28);
             this.cmbReadingVoice.TabIndex = 7;
             // 
-            // lblBackColor
-            // 
-            this.lblBackColor.AutoSize = true;
-            this.lblBackColor.Location = new System.Drawing.Point(16, 220);
-            this.lblBackColor.Name = "lblBackColor";
-            this.lblBackColor.Size = new System.Drawing.Size(200, 20);
-            this.lblBackColor.TabIndex = 8;
-            this.lblBackColor.Text = "Back color";
-            // 
-            // cmbBackColor
-            // 
-            this.cmbBackColor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbBackColor.FormattingEnabled = true;
-            this.cmbBackColor.Items.AddRange(new object[] {
-            "White",
-            "Red",
-            "Yellow",
-            "Green",
-            "Blue",
-            "Orange",
-            "Purple",
-            "Maroon",
-            "Light Coral",
-            "Chocolate",
-            "Gold",
-            "Yellow Green",
-            "Lawn Green",
-            "Aqua Marine",
-            "Light Sea Green",
-            "Cyan",
-            "Deep Sky Blue",
-            "Violet",
-            "Magenta",
-            "Hot Pink",
-            "Pink",
-            "Light Pink",
-            "Crimson"});
-            this.cmbBackColor.Location = new System.Drawing.Point(250, 216);
-            this.cmbBackColor.Name = "cmbBackColor";
-            this.cmbBackColor.Size = new System.Drawing.Size(250, 28);
-            this.cmbBackColor.TabIndex = 9;
-            // 
-            // lblForeColor
-            // 
-            this.lblForeColor.AutoSize = true;
-            this.lblForeColor.Location = new System.Drawing.Point(16, 260);
-            this.lblForeColor.Name = "lblForeColor";
-            this.lblForeColor.Size = new System.Drawing.Size(200, 20);
-            this.lblForeColor.TabIndex = 10;
-            this.lblForeColor.Text = "Fore color";
-            // 
-            // cmbForeColor
-            // 
-            this.cmbForeColor.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cmbForeColor.FormattingEnabled = true;
-            this.cmbForeColor.Items.AddRange(new object[] {
-            "Black",
-            "White",
-            "Red",
-            "Yellow",
-            "Green",
-            "Blue",
-            "Orange",
-            "Purple"});
-            this.cmbForeColor.Location = new System.Drawing.Point(250, 256);
-            this.cmbForeColor.Name = "cmbForeColor";
-            this.cmbForeColor.Size = new System.Drawing.Size(250, 28);
-            this.cmbForeColor.TabIndex = 11;
-            // 
             // chkScannedImage
             // 
             this.chkScannedImage.AutoSize = true;
-            this.chkScannedImage.Location = new System.Drawing.Point(16, 296);
+            this.chkScannedImage.Location = new System.Drawing.Point(16, 216);
             this.chkScannedImage.Name = "chkScannedImage";
             this.chkScannedImage.Size = new System.Drawing.Size(400, 24);
             this.chkScannedImage.TabIndex = 12;
@@ -214,7 +141,7 @@ namespace VelleTor
             // btnSave
             // 
             this.btnSave.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnSave.Location = new System.Drawing.Point(274, 346);
+            this.btnSave.Location = new System.Drawing.Point(274, 266);
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(110, 37);
             this.btnSave.TabIndex = 13;
@@ -226,7 +153,7 @@ namespace VelleTor
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnCancel.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnCancel.Location = new System.Drawing.Point(390, 346);
+            this.btnCancel.Location = new System.Drawing.Point(390, 266);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(110, 37);
             this.btnCancel.TabIndex = 14;
@@ -240,14 +167,10 @@ namespace VelleTor
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 20F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(516, 396);
+            this.ClientSize = new System.Drawing.Size(516, 316);
             this.Controls.Add(this.btnCancel);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.chkScannedImage);
-            this.Controls.Add(this.cmbForeColor);
-            this.Controls.Add(this.lblForeColor);
-            this.Controls.Add(this.cmbBackColor);
-            this.Controls.Add(this.lblBackColor);
             this.Controls.Add(this.cmbReadingVoice);
             this.Controls.Add(this.lblReadingVoice);
             this.Controls.Add(this.nudReadingSpeed);
@@ -281,10 +204,6 @@ namespace VelleTor
         private System.Windows.Forms.NumericUpDown nudReadingSpeed;
         private System.Windows.Forms.Label lblReadingVoice;
         private System.Windows.Forms.ComboBox cmbReadingVoice;
-        private System.Windows.Forms.Label lblBackColor;
-        private System.Windows.Forms.ComboBox cmbBackColor;
-        private System.Windows.Forms.Label lblForeColor;
-        private System.Windows.Forms.ComboBox cmbForeColor;
         private System.Windows.Forms.CheckBox chkScannedImage;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnCancel;

@@ -6,7 +6,7 @@ using VelleTor.Properties;
 namespace VelleTor
 {
     /// <summary>
-    /// Speech > Settings: edits the saved reading and display settings. frmMain reloads them into
+    /// Speech > Settings: edits the saved reading settings and the scanned-image choice. frmMain reloads them into
     /// GlobalVar after DialogResult OK.
     /// </summary>
     public partial class frmSettings : Form
@@ -26,8 +26,6 @@ namespace VelleTor
                 // Saved values outside the ranges are brought inside rather than refused.
                 nudReadingVolume.Value = Math.Max(0, Math.Min(100, Settings.Default.ReadingVolume));
                 nudReadingSpeed.Value = Math.Max(-10, Math.Min(10, Settings.Default.ReadingSpeed));
-                cmbBackColor.SelectedIndex = cmbBackColor.FindStringExact(Settings.Default.BackColor);
-                cmbForeColor.SelectedIndex = cmbForeColor.FindStringExact(Settings.Default.ForeColor);
                 using (SpeechSynthesizer synth = new SpeechSynthesizer())
                 {
                     foreach (InstalledVoice voice in synth.GetInstalledVoices())
@@ -55,14 +53,6 @@ namespace VelleTor
                 if (cmbReadingVoice.SelectedIndex >= 0)
                 {
                     Settings.Default.ReadingVoice = cmbReadingVoice.Text;
-                }
-                if (cmbBackColor.SelectedIndex >= 0)
-                {
-                    Settings.Default.BackColor = cmbBackColor.Text;
-                }
-                if (cmbForeColor.SelectedIndex >= 0)
-                {
-                    Settings.Default.ForeColor = cmbForeColor.Text;
                 }
                 Settings.Default.Save();
                 this.DialogResult = DialogResult.OK;

@@ -250,6 +250,8 @@ namespace VelleTor.Tests
                         return DialogResult.OK;
                     }
                     var voices = Ui.Get<ComboBox>(f, "cmbReadingVoice");
+                    // Colours are chosen from View > Color mode: the voice is the form's only list.
+                    Assert.Equal(new[] { voices }, f.Controls.OfType<ComboBox>());
                     voices.SelectedIndex = voices.Items.Count - 1;
                     voice = voices.Text;
                     Ui.Get<NumericUpDown>(f, "nudReadingVolume").Value = 40;

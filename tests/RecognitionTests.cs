@@ -148,6 +148,15 @@ namespace VelleTor.Tests
                 Assert.Contains("quick brown fox", Ui.Get<Label>(main, "lblRecognized").Text);
                 Assert.Equal(2, WebService.GetPages(1));
                 Assert.Equal("2 Pages Can be OCR!!!", Ui.Get<Label>(main, "lblOCRPages").Text);
+
+                // The service charges itself: a larger count sent by hand is not taken, another operation is refused, 0 is the floor.
+                var client = new velletor.velletor { Url = WebService.Url };
+                client.UpdateUserOCRPagesCount(1, 100, "MINUS", 1);
+                Assert.Equal(1, WebService.GetPages(1));
+                Assert.ThrowsAny<System.Web.Services.Protocols.SoapException>(() => client.UpdateUserOCRPagesCount(1, 100, "PLUS", 5));
+                Assert.Equal(1, WebService.GetPages(1));
+                client.UpdateUserOCRPagesCount(1, 100, "MINUS", 5);
+                Assert.Equal(0, WebService.GetPages(1));
             });
         }
 

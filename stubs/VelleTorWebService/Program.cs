@@ -2,7 +2,8 @@
 // A plain single-threaded HttpListener on 127.0.0.1 answering the SOAP 1.1 calls of the client
 // proxy in src/Web References/velletor/Reference.cs: Login, GetOCRPagesCount, UpdateUserOCRPagesCount.
 // Accounts come from accounts.txt beside the exe (id,username,password). It answers unpaid: every
-// account starts with 0 OCR pages. Only a test sets a count, with a call the proxy does not have:
+// account starts with 0 OCR pages; UpdateUserOCRPagesCount with Operation "MINUS" lowers it by Pages (not
+// below 0), any other operation is refused. Only a test sets a count, with a call the proxy does not have:
 //   POST http://127.0.0.1:<port>/setpages?UserID=<id>&Pages=<n>
 // Usage: mono VelleTorWebService.exe [port]   (default port 5080)
 using System;
@@ -132,10 +133,14 @@ namespace VelleTorWebService
                 }
                 else
                 {
-                    // The client sends the new count itself; Operation and Pages say what it charged.
-                    accounts[id].Pages = int.Parse(arg("OCRPagesCount"));
-                    arg("Operation");
-                    arg("Pages");
+                    // The service charges itself: the client's own new count (OCRPagesCount) is not taken.
+                    int pages = int.Parse(arg("Pages"));
+                    if (arg("Operation") != "MINUS" || pages < 0)
+                    {
+                        Fault(ctx, "soap:Client", "refused: " + arg("Operation") + " " + pages);
+                        return;
+                    }
+                    accounts[id].Pages = Math.Max(0, accounts[id].Pages - pages);
                 }
             }
             else
