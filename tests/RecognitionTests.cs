@@ -150,7 +150,7 @@ namespace VelleTor.Tests
                 Assert.Equal("2 Pages Can be OCR!!!", Ui.Get<Label>(main, "lblOCRPages").Text);
 
                 // The service charges itself: a larger count sent by hand is not taken, another operation is refused, 0 is the floor.
-                var client = new velletor.velletor { Url = WebService.Url };
+                var client = WebService.Client();
                 client.UpdateUserOCRPagesCount(1, 100, "MINUS", 1);
                 Assert.Equal(1, WebService.GetPages(1));
                 Assert.ThrowsAny<System.Web.Services.Protocols.SoapException>(() => client.UpdateUserOCRPagesCount(1, 100, "PLUS", 5));

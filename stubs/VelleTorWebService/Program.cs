@@ -134,10 +134,11 @@ namespace VelleTorWebService
                 else
                 {
                     // The service charges itself: the client's own new count (OCRPagesCount) is not taken.
+                    string operation = arg("Operation");
                     int pages = int.Parse(arg("Pages"));
-                    if (arg("Operation") != "MINUS" || pages < 0)
+                    if (operation != "MINUS" || pages < 0)
                     {
-                        Fault(ctx, "soap:Client", "refused: " + arg("Operation") + " " + pages);
+                        Fault(ctx, "soap:Client", "refused: " + operation + " " + pages);
                         return;
                     }
                     accounts[id].Pages = Math.Max(0, accounts[id].Pages - pages);
