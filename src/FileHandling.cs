@@ -15,8 +15,8 @@ using iTextSharp.text.pdf;
 namespace VelleTor
 {
     /// <summary>
-    /// Writes recognised page text to text, RTF, PDF, WAV and MP3 files. Each save method catches
-    /// every exception itself, so a caller gets no signal when a write fails.
+    /// Writes recognised page text to text, RTF, PDF, WAV and MP3 files. A failed write is passed
+    /// on to the caller, which tells the user.
     /// </summary>
     class FileHandling
     {
@@ -52,7 +52,8 @@ namespace VelleTor
                 File.WriteAllText(filePath, strText, Encoding.Unicode);
             }
             catch (Exception)
-            { 
+            {
+                throw;
             }
         }
 
@@ -76,7 +77,8 @@ namespace VelleTor
                 File.WriteAllText(filePath, AllPagesText, Encoding.Unicode);
             }
             catch (Exception)
-            { 
+            {
+                throw;
             }
         }
 
@@ -95,7 +97,8 @@ namespace VelleTor
                 }
             }
             catch (Exception)
-            { 
+            {
+                throw;
             }
         }
         #endregion
@@ -113,7 +116,8 @@ namespace VelleTor
                 doc_1.save(filePath);
             }
             catch (Exception)
-            { 
+            {
+                throw;
             }
         }
 
@@ -138,7 +142,8 @@ namespace VelleTor
                 doc_1.save(filePath);
             }
             catch (Exception)
-            { 
+            {
+                throw;
             }
         }
 
@@ -159,7 +164,8 @@ namespace VelleTor
                 }
             }
             catch (Exception)
-            { 
+            {
+                throw;
             }
         }
 
@@ -178,7 +184,8 @@ namespace VelleTor
                 doc_1.save(pgnm + ".rtf");
             }
             catch (Exception)
-            { 
+            {
+                throw;
             }
         }
 
@@ -201,6 +208,7 @@ namespace VelleTor
             }
             catch (Exception)
             {
+                throw;
             }
         }
         #endregion
@@ -208,11 +216,13 @@ namespace VelleTor
         #region PDF File
         public void SaveTextInPDdfFile(string strText, string filePath)
         {
+            FileStream pdfStream = null;
             try
             {
                 iTextSharp.text.Document doc_1 = new iTextSharp.text.Document();
                 doc_1.SetPageSize(iTextSharp.text.PageSize.A4);
-                iTextSharp.text.pdf.PdfWriter wr = iTextSharp.text.pdf.PdfWriter.GetInstance(doc_1, new FileStream(filePath, FileMode.Create));
+                pdfStream = new FileStream(filePath, FileMode.Create);
+                iTextSharp.text.pdf.PdfWriter wr = iTextSharp.text.pdf.PdfWriter.GetInstance(doc_1, pdfStream);
                 doc_1.Open();
                 doc_1.NewPage();
                 // Any language code not listed keeps this default font.
@@ -264,7 +274,13 @@ namespace VelleTor
                 doc_1.Close();
             }
             catch (Exception)
-            { 
+            {
+                // The half-written file is released, and the caller is told.
+                if (pdfStream != null)
+                {
+                    pdfStream.Close();
+                }
+                throw;
             }
         }
 
@@ -273,11 +289,13 @@ namespace VelleTor
         /// </summary>
         public void SaveTextInPDdfFile(string[] strText, string filePath)
         {
+            FileStream pdfStream = null;
             try
             {
                 iTextSharp.text.Document doc_1 = new iTextSharp.text.Document();
                 doc_1.SetPageSize(iTextSharp.text.PageSize.A4);
-                iTextSharp.text.pdf.PdfWriter wr = iTextSharp.text.pdf.PdfWriter.GetInstance(doc_1, new FileStream(filePath, FileMode.Create));
+                pdfStream = new FileStream(filePath, FileMode.Create);
+                iTextSharp.text.pdf.PdfWriter wr = iTextSharp.text.pdf.PdfWriter.GetInstance(doc_1, pdfStream);
                 doc_1.Open();
                 string fontpath = "mangal";
                 switch (GlobalVar.OcrLang)
@@ -327,7 +345,13 @@ namespace VelleTor
                 doc_1.Close();
             }
             catch (Exception)
-            { 
+            {
+                // The half-written file is released, and the caller is told.
+                if (pdfStream != null)
+                {
+                    pdfStream.Close();
+                }
+                throw;
             }
         }
 
@@ -337,6 +361,7 @@ namespace VelleTor
         /// </summary>
         public void SaveTextInPDdfFile(string[] strText, string directoryPath, bool separateFile, string[] pgnmlst)
         {
+            FileStream pdfStream = null;
             try
             {
                 string fontpath = "mangal";
@@ -382,7 +407,8 @@ namespace VelleTor
                 {
                     iTextSharp.text.Document doc_1 = new iTextSharp.text.Document();
                     doc_1.SetPageSize(iTextSharp.text.PageSize.A4);
-                    iTextSharp.text.pdf.PdfWriter wr = iTextSharp.text.pdf.PdfWriter.GetInstance(doc_1, new FileStream(directoryPath + pgnmlst[pgcnt] + ".pdf", FileMode.Create));
+                    pdfStream = new FileStream(directoryPath + pgnmlst[pgcnt] + ".pdf", FileMode.Create);
+                    iTextSharp.text.pdf.PdfWriter wr = iTextSharp.text.pdf.PdfWriter.GetInstance(doc_1, pdfStream);
                     doc_1.Open();
                     doc_1.NewPage();
                     doc_1.Add(new Paragraph(strText[pgcnt], mangal));
@@ -390,7 +416,13 @@ namespace VelleTor
                 }
             }
             catch (Exception)
-            { 
+            {
+                // The half-written file is released, and the caller is told.
+                if (pdfStream != null)
+                {
+                    pdfStream.Close();
+                }
+                throw;
             }
         }
         #endregion
@@ -408,6 +440,7 @@ namespace VelleTor
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -433,6 +466,7 @@ namespace VelleTor
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -453,6 +487,7 @@ namespace VelleTor
             }
             catch (Exception)
             {
+                throw;
             }
         }
         #endregion
@@ -471,6 +506,7 @@ namespace VelleTor
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -495,6 +531,7 @@ namespace VelleTor
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -516,6 +553,7 @@ namespace VelleTor
             }
             catch (Exception)
             {
+                throw;
             }
         }
 

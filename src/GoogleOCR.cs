@@ -22,6 +22,8 @@ namespace VelleTor
             }
             catch (Exception ex)
             {
+                // Without a client every page would come back empty, as if it held no text.
+                System.Windows.Forms.MessageBox.Show(ex.Message, "Error in processing", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
         public string RecognizeImageT(string imgPath)

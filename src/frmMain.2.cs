@@ -96,8 +96,12 @@ namespace VelleTor
                     DialogResult dlgRes = frmSave.ShowDialog();
                     if (dlgRes == DialogResult.Yes)
                     {
-                        //Save images as pdf
-                        saveImagesasPDF();
+                        //Save images as pdf; Cancel in the file dialog keeps the pages and the
+                        //application open
+                        if (saveImagesasPDF() == false)
+                        {
+                            return;
+                        }
                         //Clear all and start new
                         ClearAllAndStartNew();
                         //CLose the application
@@ -442,7 +446,7 @@ namespace VelleTor
                 }
 
                 //Create new bitmap and clone imgage from videosourceplayer1
-                newBitmap = new Bitmap(videoSourcePlayer1.GetCurrentVideoFrame());
+                newBitmap = videoSourcePlayer1.GetCurrentVideoFrame();
 
                 //Create image path variable
                 string tmpPath = scannedImagespath;
@@ -503,7 +507,7 @@ namespace VelleTor
                 }
 
                 //Create new bitmap and clone imgage from videosourceplayer1
-                newBitmap = new Bitmap(videoSourcePlayer1.GetCurrentVideoFrame());
+                newBitmap = videoSourcePlayer1.GetCurrentVideoFrame();
 
                 //Create image path variable
                 string tmpPath = scannedImagespath;
@@ -641,11 +645,12 @@ namespace VelleTor
                 {
                     //Call the question if save images window
                     frmSaveDialog frmSave = new frmSaveDialog();
-                    // Yes saves the pages first and No drops them; Cancel keeps them.
+                    // Yes saves the pages first and No drops them; Cancel, here or in the file
+                    // dialog, keeps them.
                     DialogResult dlgRes = frmSave.ShowDialog();
-                    if (dlgRes == DialogResult.Yes)
+                    if (dlgRes == DialogResult.Yes && saveImagesasPDF() == false)
                     {
-                        saveImagesasPDF();
+                        return;
                     }
                     if (dlgRes == DialogResult.Cancel)
                     {
@@ -682,9 +687,9 @@ namespace VelleTor
         }
 
         /// <summary>
-        /// Method of Saving the Scanned Images to PDF
+        /// Method of Saving the Scanned Images to PDF; false when the file dialog was cancelled
         /// </summary>
-        public void saveImagesasPDF()
+        public bool saveImagesasPDF()
         {
             //Save image at my document//
 
@@ -719,18 +724,29 @@ namespace VelleTor
                 Cursor_Busy();
                 // Pages are read back by number as img1.jpg to imgN.jpg in scannedImagespath, so
                 // the file numbers there must run from 1 to ScandimgCount without gaps.
-                for (int pgNo = 1; pgNo <= ScandimgCount; pgNo++)
+                try
                 {
-                    //tmpjpeg original image//
-                    iTextSharp.text.Image jpeg = iTextSharp.text.Image.GetInstance(scannedImagespath + "img" + pgNo.ToString() + ".jpg");
-                    document.NewPage();
-                    jpeg.ScaleToFit(document.PageSize.Width, document.PageSize.Height);
-                    document.Add(jpeg);
+                    for (int pgNo = 1; pgNo <= ScandimgCount; pgNo++)
+                    {
+                        //tmpjpeg original image//
+                        iTextSharp.text.Image jpeg = iTextSharp.text.Image.GetInstance(scannedImagespath + "img" + pgNo.ToString() + ".jpg");
+                        document.NewPage();
+                        jpeg.ScaleToFit(document.PageSize.Width, document.PageSize.Height);
+                        document.Add(jpeg);
+                    }
+                }
+                catch (Exception)
+                {
+                    // A page that can't be read leaves the file unlocked.
+                    fs.Close();
+                    throw;
                 }
                 document.Close();
                 MessageBox.Show("File has been saved!");
                 Cursor_Default();
+                return true;
             }
+            return false;
         }
 
         /// <summary>
@@ -766,7 +782,7 @@ namespace VelleTor
                     string sPath = folderBrowserDialog1.SelectedPath;
                     Cursor_Busy();
                     // Pages are copied as img1 to imgN. File.Copy throws if the target file
-                    // exists, and the empty catch then ends the loop.
+                    // exists, and the catch then ends the loop and says why.
                     for (int pgNo = 1; pgNo <= ScandimgCount; pgNo++)
                     {
                         //Save images
@@ -778,6 +794,8 @@ namespace VelleTor
             }
             catch (Exception ex)
             {
+                Cursor_Default();
+                MessageBox.Show(ex.Message);
             }
         }
         #region "Recognize Images to text"
@@ -934,11 +952,10 @@ namespace VelleTor
                                 recogText = recogText.Trim().Replace("\n", " ");
                                 recogText = recogText.Trim().Replace("^^^^", "\n\n");
 
-                                // The output path is the image path cut at its first dot, with the
+                                // The output path is the image path without its extension, with the
                                 // source master folder text swapped for the destination master
-                                // folder. A dot anywhere earlier in the path shortens the result
-                                // at that point.
-                                string DestinationFile = CurrImgPath.Split('.')[0].Replace(strsourceMaster, strdestiantionMaster);
+                                // folder.
+                                string DestinationFile = Path.ChangeExtension(CurrImgPath, null).Replace(strsourceMaster, strdestiantionMaster);
                                 objFile.SaveTextInWordFileSourceMaster(recogText, DestinationFile);
                             }
                             else
@@ -1077,11 +1094,15 @@ namespace VelleTor
                 lblOCRPages.Text = GlobalVar.UserOCRCount.ToString() + " Pages Can be OCR!!!";
                 btnCancelRecog.Visible = false;
 
-                // Reloads the selected page so its new text is shown.
+                // Reloads the selected page so its new text is shown. With no page selected, the
+                // page recognized is the one last shown.
                 if (RecogPageFlag == "CurrPage" && lstBoxPages.Items.Count > 0)
                 {
-                    String[] path = lstBoxPages.GetItemText(lstBoxPages.Items[lstBoxPages.SelectedIndex]).Split('^');
-                    setImagePath(path[1]);
+                    if (lstBoxPages.SelectedIndex >= 0)
+                    {
+                        String[] path = lstBoxPages.GetItemText(lstBoxPages.Items[lstBoxPages.SelectedIndex]).Split('^');
+                        setImagePath(path[1]);
+                    }
                     setImgRecogText(getImageRecogText(CurrImgPath));
                 }
 
@@ -1274,6 +1295,17 @@ namespace VelleTor
                     }
                     //Set sored
                     lstBoxPages.Sorted = true;
+                    // Saving as PDF or images, editing and the exit prompt work on the pages kept
+                    // as img1.jpg to imgN.jpg in scannedImagespath, so the opened pages are kept
+                    // there too, in list order.
+                    foreach (object item in lstBoxPages.Items)
+                    {
+                        ScandimgCount = ScandimgCount + 1;
+                        using (Image page = Image.FromFile(item.ToString().Split('^')[1]))
+                        {
+                            page.Save(scannedImagespath + "img" + ScandimgCount.ToString() + ".jpg", ImageFormat.Jpeg);
+                        }
+                    }
                     if (lstBoxPages.Items.Count > 0)
                     {
                         //Set Selected Index

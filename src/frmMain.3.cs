@@ -39,9 +39,11 @@ namespace VelleTor
             try
             {
                 objFile = new FileHandling();
+                // Stay empty when a file or folder dialog is cancelled.
+                string filename = "", directory = "";
                 if (saveTextOf == "CurrPage")
                 {
-                    if (lstBoxPages.SelectedIndex < 0 || lblRecognized.Text.Trim() == "" || lblRecognized.Text.Trim() == "No Text Found")
+                    if (lstBoxPages.SelectedIndex < 0 || lblRecognized.Text.Trim() == "" || lblRecognized.Text.Trim() == "No Text Found" || lblRecognized.Text.Trim() == "This page is not recognized")
                     {
                         ShowMessageForm("No page is selected or Current page is not recognized yet!");
                         lblRecognizing.Visible = false;
@@ -54,7 +56,6 @@ namespace VelleTor
                     string CurrImgName = lstBoxPages.Items[lstBoxPages.SelectedIndex].ToString().Split('.')[0];
 
                     string txtToSave = lblRecognized.Text.Trim();
-                    string filename = "";
                     if (saveTextAs == "ClipBoard")
                     {
                         Clipboard.SetText(txtToSave);
@@ -104,8 +105,7 @@ namespace VelleTor
                         return;
                     }
                     // Page names are built for every list item, while strTxt holds only recognized
-                    // pages in dictionary order. The two line up by index only when every page is
-                    // recognized.
+                    // pages in dictionary order, so each text then takes the name of its own item.
                     string[] strpageName = new string[lstBoxPages.Items.Count];
                     for (int i = 0; i < lstBoxPages.Items.Count; i++)
                     {
@@ -119,14 +119,23 @@ namespace VelleTor
                             strpageName[i] = lstBoxPages.Items[i].ToString();
                         }
                     }
-                    string filename = "", directory = "";
                     string[] strTxt = new string[dictImgRecogText.Count];
+                    string[] strTxtPageName = new string[dictImgRecogText.Count];
                     int i1 = 0;
                     foreach (KeyValuePair<string, string> kvp in dictImgRecogText)
                     {
                         strTxt[i1] = kvp.Value;
+                        // The item is "name^path" with the path as its key, or the key itself.
+                        for (int i = 0; i < lstBoxPages.Items.Count; i++)
+                        {
+                            if (lstBoxPages.Items[i].ToString() == kvp.Key || lstBoxPages.Items[i].ToString().EndsWith("^" + kvp.Key))
+                            {
+                                strTxtPageName[i1] = strpageName[i];
+                            }
+                        }
                         i1++;
                     }
+                    strpageName = strTxtPageName;
                     if (saveTextAs == "ClipBoard")
                     {
                         string strClipBoard = "";
@@ -218,15 +227,22 @@ namespace VelleTor
                         }
                     }
                 }
-                // This message appears even when the user cancelled a dialog or no save-type
-                // branch matched.
-                ShowMessageForm("Save recognized text is completed!");
+                // Nothing is reported when the user cancelled a dialog or no save-type branch
+                // matched.
+                if (saveTextAs == "ClipBoard" || filename != "" || directory != "")
+                {
+                    ShowMessageForm("Save recognized text is completed!");
+                }
                 lblRecognizing.Visible = false;
                 progressBarRecognize.Visible = false;
                 lblRecognizing.Text = "";
             }
             catch (Exception ex)
             {
+                lblRecognizing.Visible = false;
+                progressBarRecognize.Visible = false;
+                lblRecognizing.Text = "";
+                ShowMessageForm("Some error occured!");
             }
         }
 
@@ -826,10 +842,8 @@ namespace VelleTor
             {
                 if (lblHighlighted.PreferredWidth > lblHighlighted.Width)
                 {
-                    // This is integer division, so the ratio is truncated before it is stored in a
-                    // double. For example, PreferredWidth 250 and Width 100 give a percent of 2,
-                    // not 2.5.
-                    double percent = lblHighlighted.PreferredWidth / lblHighlighted.Width;
+                    // For example, PreferredWidth 250 and Width 100 give a percent of 2.5.
+                    double percent = (double)lblHighlighted.PreferredWidth / lblHighlighted.Width;
                     int height = Convert.ToInt32(lblHighlighted.PreferredWidth * percent / 100);
                     lblHighlighted.Size = new Size(lblHighlighted.Width, height);
                 }

@@ -995,6 +995,10 @@ namespace VelleTor
             }
             catch (Exception ex)
             {
+                lblRecognizing.Visible = false;
+                progressBarRecognize.Visible = false;
+                lblRecognizing.Text = "";
+                ShowMessageForm("Some error occured!");
             }
         }
         #endregion tmrFetchingfiles
@@ -1032,12 +1036,11 @@ namespace VelleTor
                 {
                     if (lstBoxPages.Items[i].ToString().Contains("."))
                     {
-                        // For an item such as "img-1.jpg^C:\in\img1.jpg", splitting on '.' and
-                        // taking part 1 gives "jpg^C:\in\img1". Splitting that on '^' and taking
-                        // part 1 gives "C:\in\img1". This is the image path without its extension,
-                        // which is then moved into the destination tree.
-                        var ImgPath = lstBoxPages.Items[i].ToString().Split('.')[1].Split('^'); 
-                        imgPath[i] = ImgPath[1].Replace(strsourceMaster, strdestiantionMaster);
+                        // For an item such as "img-1.jpg^C:\in\img1.jpg", the part after '^' without
+                        // its extension gives "C:\in\img1". This is the image path without its
+                        // extension, which is then moved into the destination tree.
+                        var ImgPath = lstBoxPages.Items[i].ToString().Split('^'); 
+                        imgPath[i] = Path.ChangeExtension(ImgPath[1], null).Replace(strsourceMaster, strdestiantionMaster);
                     }
                     else
                     {
@@ -1046,16 +1049,25 @@ namespace VelleTor
                     }
                 }
                 // One entry per recognised page, in the order the dictionary is enumerated. This
-                // array and imgPath are passed side by side to the save call.
+                // array and the paths of the same pages are passed side by side to the save call.
                 string[] valIn = new string[dictImgRecogText.Count];
+                string[] valInPath = new string[dictImgRecogText.Count];
                 int j = 0;
                 //recognised text for each images
                 foreach (KeyValuePair<string, string> item in dictImgRecogText)
                 {
                     valIn[j] = item.Value.ToString();
+                    // The item is "name^path" with the path as its key, or the key itself.
+                    for (int i = 0; i < lstBoxPages.Items.Count; i++)
+                    {
+                        if (lstBoxPages.Items[i].ToString() == item.Key || lstBoxPages.Items[i].ToString().EndsWith("^" + item.Key))
+                        {
+                            valInPath[j] = imgPath[i];
+                        }
+                    }
                     j = j + 1;
                 }
-                objFile.SaveTextInWordFileSourceMaster(valIn, imgPath);
+                objFile.SaveTextInWordFileSourceMaster(valIn, valInPath);
                 ShowMessageForm("Save recognized text is completed!");
                 lblRecognizing.Visible = false;
                 progressBarRecognize.Visible = false;
@@ -1063,6 +1075,10 @@ namespace VelleTor
             }
             catch (Exception ex)
             {
+                lblRecognizing.Visible = false;
+                progressBarRecognize.Visible = false;
+                lblRecognizing.Text = "";
+                ShowMessageForm("Some error occured!");
             }
         }
         #endregion tmrSavingTextSourceMaster
@@ -1104,33 +1120,40 @@ namespace VelleTor
         {
             try
             {
-                // Each list item has the form "name^full path", so the part after the caret is the
-                // image to recognise. The page at RecogPgNo is the one handled; RecogPgNo is
-                // advanced only in the completed handler.
-                string[] imgpath = lstBoxPages.GetItemText(lstBoxPages.Items[RecogPgNo]).Split('^');
-                setImagePath(imgpath[1]);
-                // The save path is everything before the first dot, moved from the source tree to
-                // the destination tree. For example, with source C:\in and destination D:\out,
-                // "C:\in\a\p1.jpg" becomes "D:\out\a\p1". The directories were created in
-                // FetchinFiles.
-                var savePath = CurrImgPath.Split('.')[0].Replace(strsourceMaster,strdestiantionMaster);
-                frmimgProcess objimgProcess = new frmimgProcess(CurrImgPath, savePath, RecogPgNo, lstBoxPages.Items.Count);
-                objimgProcess.MyParentForm = this;
-                objimgProcess.ShowDialog();
-
-                // An empty errImagePath means the page went through; any other value is kept in
-                // ListOcrLog.
-                if (objimgProcess.errImagePath != "")
+                // The page list and the page's form belong to the UI thread, so the page is
+                // handled there while this worker waits.
+                this.Invoke((MethodInvoker)delegate
                 {
-                    ListOcrLog.Add(objimgProcess.errImagePath);
-                }
-                // Each page gets its own processing form, which is disposed once its result has
-                // been read.
-                objimgProcess.Dispose();
-                objimgProcess = null;
+                    // Each list item has the form "name^full path", so the part after the caret is the
+                    // image to recognise. The page at RecogPgNo is the one handled; RecogPgNo is
+                    // advanced only in the completed handler.
+                    string[] imgpath = lstBoxPages.GetItemText(lstBoxPages.Items[RecogPgNo]).Split('^');
+                    setImagePath(imgpath[1]);
+                    // The save path is the image path without its extension, moved from the source tree to
+                    // the destination tree. For example, with source C:\in and destination D:\out,
+                    // "C:\in\a\p1.jpg" becomes "D:\out\a\p1". The directories were created in
+                    // FetchinFiles.
+                    var savePath = Path.ChangeExtension(CurrImgPath, null).Replace(strsourceMaster,strdestiantionMaster);
+                    frmimgProcess objimgProcess = new frmimgProcess(CurrImgPath, savePath, RecogPgNo, lstBoxPages.Items.Count);
+                    objimgProcess.MyParentForm = this;
+                    objimgProcess.ShowDialog();
+
+                    // An empty errImagePath means the page went through; any other value is kept in
+                    // ListOcrLog.
+                    if (objimgProcess.errImagePath != "")
+                    {
+                        ListOcrLog.Add(objimgProcess.errImagePath);
+                    }
+                    // Each page gets its own processing form, which is disposed once its result has
+                    // been read.
+                    objimgProcess.Dispose();
+                    objimgProcess = null;
+                });
             }
             catch (Exception ex)
             {
+                // A page that failed here is logged like one the engine refused.
+                ListOcrLog.Add(CurrImgPath);
             }
         }
 

@@ -112,7 +112,8 @@ namespace VelleTor
             }
             catch (Exception)
             {
-
+                // E.g. OK with no resolution chosen: the scanner is not set.
+                ShowMessageForm("Some error occured!");
             }
         }
         /// <summary>
@@ -128,6 +129,7 @@ namespace VelleTor
                 if (_videoDevices.Count == 0)
                 {
                     isScannerConnected = false;
+                    this.Cursor = Cursors.Default;
                     this.PlayInterfaceVoice("please plug in the scanner");
                     this.showMsgBox("please plug in the scanner");
                     return false;
@@ -154,8 +156,9 @@ namespace VelleTor
                             }
                         }
                         
-                        //Start the Video source
+                        //Start the Video source; a camera already playing is stopped first
                         this.Cursor = Cursors.WaitCursor;
+                        videoSourcePlayer1.Stop();
                         videoSourcePlayer1.VideoSource = videoSource1;
                         videoSourcePlayer1.Start();
                         // Both sleeps block the UI thread, three seconds in all before this
@@ -179,6 +182,7 @@ namespace VelleTor
                     j++;
                 }
                 isScannerConnected = false;
+                this.Cursor = Cursors.Default;
                 this.showMsgBox("please plug in the scanner");
                 return false;
 
@@ -186,6 +190,7 @@ namespace VelleTor
             catch (Exception)
             {
                 isScannerConnected = false;
+                this.Cursor = Cursors.Default;
                 this.showMsgBox("please plug in the scanner");
                 return false;
             }
@@ -203,7 +208,10 @@ namespace VelleTor
                     return true;
                 }
 
-                double curAlarmLevel = _detector.ProcessFrame(videoSourcePlayer1.GetCurrentVideoFrame());
+                // The frame is a copy of the player's, so it is released once looked at.
+                System.Drawing.Bitmap frame = videoSourcePlayer1.GetCurrentVideoFrame();
+                double curAlarmLevel = _detector.ProcessFrame(frame);
+                frame.Dispose();
                 // Motion counts only above an alarm level of 0.03.
                 if (curAlarmLevel > 0.03)
                 {

@@ -220,10 +220,17 @@ namespace VelleTor
             {
                 // Mono stacks the allowance label under the menu strip it overlaps.
                 lblOCRPages.BringToFront();
-                // The stored user ID is encrypted; a value that decrypts to zero or less is
-                // treated as logged out, and a value that fails to decrypt or parse jumps to the
-                // outer catch, skipping all the setup below.
-                int LoggedUserID = Convert.ToInt32(StringCipher.Decrypt(Properties.Settings.Default.UserID));
+                // The stored user ID is encrypted; a value that decrypts to zero or less, or one
+                // that fails to decrypt or parse (an empty setting, say), is treated as logged
+                // out, and the setup below still runs.
+                int LoggedUserID = 0;
+                try
+                {
+                    LoggedUserID = Convert.ToInt32(StringCipher.Decrypt(Properties.Settings.Default.UserID));
+                }
+                catch (Exception exUserID)
+                {
+                }
                 if (LoggedUserID > 0)
                 {
 
@@ -437,8 +444,7 @@ namespace VelleTor
                 speakerInterface.Rate = GlobalVar.readingSpeed;
                 speakerInterface.Volume = GlobalVar.readingVolume;
 
-                // i is never incremented, so every loop iteration first sets readingVoice to the
-                // current voice; if no voice matches, the last installed voice is selected.
+                // The first installed voice is the default; if no voice matches, it is selected.
                 int i = 0;
                 string voiceText = GlobalVar.readingVoice;
                 foreach (InstalledVoice voice in speaker.GetInstalledVoices())
@@ -455,6 +461,7 @@ namespace VelleTor
                         GlobalVar.readingVoice = voiceInfo.Name;
                         break;
                     }
+                    i++;
                 }
 
                 // Writes the resolved full voice name back to GlobalVar.readingVoice so later code

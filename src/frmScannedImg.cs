@@ -129,8 +129,23 @@ namespace VelleTor
                     newimg.RotateFlip(RotateFlipType.Rotate90FlipNone);
                     imglstScannedImg.Images[indx] = newimg;
                     lstvwScannedimg.Refresh();
-                    // The thumbnail is turned now, and the file is turned only when saving.
-                    lstRotate.Add((indx + 1).ToString());
+                    // The thumbnail is turned now, and the file is turned only when saving. Turns are
+                    // replayed before the moves, so the swaps made so far are undone, last first, to
+                    // find the file this page came from.
+                    int file = indx + 1;
+                    for (int m = lstMoveup.Count - 1; m >= 0; m--)
+                    {
+                        int up = Convert.ToInt32(lstMoveup[m]);
+                        if (file == up)
+                        {
+                            file = up - 1;
+                        }
+                        else if (file == up - 1)
+                        {
+                            file = up;
+                        }
+                    }
+                    lstRotate.Add(file.ToString());
                 }
             }
         }
@@ -140,15 +155,17 @@ namespace VelleTor
             try
             {
                
-                // Replays the pending steps in a fixed order: rotations, move-ups, move-downs,
-                // then deletes. Each list holds 1-based file numbers as they stood when the button
-                // was pressed.
+                // Replays the pending steps in a fixed order: rotations, moves, then deletes.
+                // Rotations hold the 1-based numbers of the files as they were loaded; moves and
+                // deletes hold positions as they stood when the button was pressed. Every move is
+                // kept in lstMoveup in click order.
                 for (int i = 0; i < lstRotate.Count; i++)
                 {
                     // Loaded into memory so the source file is not locked while it is overwritten.
                     Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(imgpath + "img" + lstRotate[i] + ".jpg")));
                     img.RotateFlip(RotateFlipType.Rotate90FlipNone);
                     img.Save(imgpath + "img" + lstRotate[i] + ".jpg", ImageFormat.Jpeg);
+                    img.Dispose();
                 }
                 lstRotate.Clear();
 
@@ -204,7 +221,7 @@ namespace VelleTor
             }
             catch (Exception imgsaveerr)
             {
-                
+                MessageBox.Show(imgsaveerr.Message);
             }
         }
 
@@ -232,22 +249,35 @@ namespace VelleTor
                     foreach (ListViewItem it in lstvwScannedimg.SelectedItems)
                     {
                         int indx = it.ImageIndex;
-                        if (indx > 0)
+                        if (it.Index > 0)
                         {
+                            // The page above is the item above. A deleted page has no item, and its
+                            // slot keeps its place.
+                            ListViewItem itDest = lstvwScannedimg.Items[it.Index - 1];
+                            int indxDest = itDest.ImageIndex;
                             Image newimgSource = imglstScannedImg.Images[indx];
-                            Image newimgDest = imglstScannedImg.Images[indx - 1];
+                            Image newimgDest = imglstScannedImg.Images[indxDest];
 
                             imglstScannedImg.Images[indx] = newimgDest;
-                            imglstScannedImg.Images[indx - 1] = newimgSource;
+                            imglstScannedImg.Images[indxDest] = newimgSource;
 
                             lstvwScannedimg.Refresh();
-                            lstMoveup.Add((indx + 1).ToString());
+                            // Saving swaps neighbouring files only: this page goes up slot by slot,
+                            // then the page it passed goes down to this page's slot.
+                            for (int slot = indx; slot > indxDest; slot--)
+                            {
+                                lstMoveup.Add((slot + 1).ToString());
+                            }
+                            for (int slot = indxDest + 2; slot <= indx; slot++)
+                            {
+                                lstMoveup.Add((slot + 1).ToString());
+                            }
 
                             // The selection follows the moved image so repeated clicks keep moving
                             // the same page.
-                            lstvwScannedimg.Items[indx].Selected = false;
-                            lstvwScannedimg.Items[indx - 1].Selected = true;
-                            lstvwScannedimg.Items[indx - 1].EnsureVisible();
+                            it.Selected = false;
+                            itDest.Selected = true;
+                            itDest.EnsureVisible();
                         }
                         else
                         {
@@ -277,20 +307,31 @@ namespace VelleTor
                     foreach (ListViewItem it in lstvwScannedimg.SelectedItems)
                     {
                         int indx = it.ImageIndex;
-                        if (indx < ((imglstScannedImg.Images.Count) - 1))
+                        if (it.Index < lstvwScannedimg.Items.Count - 1)
                         {
+                            ListViewItem itDest = lstvwScannedimg.Items[it.Index + 1];
+                            int indxDest = itDest.ImageIndex;
                             Image newimgSource = imglstScannedImg.Images[indx];
-                            Image newimgDest = imglstScannedImg.Images[indx + 1];
+                            Image newimgDest = imglstScannedImg.Images[indxDest];
 
                             imglstScannedImg.Images[indx] = newimgDest;
-                            imglstScannedImg.Images[indx + 1] = newimgSource;
+                            imglstScannedImg.Images[indxDest] = newimgSource;
 
                             lstvwScannedimg.Refresh();
-                            lstMovedown.Add((indx + 1).ToString());
+                            // Moving down is the page below moving up, so it goes into lstMoveup
+                            // and every move is replayed in click order.
+                            for (int slot = indxDest; slot > indx; slot--)
+                            {
+                                lstMoveup.Add((slot + 1).ToString());
+                            }
+                            for (int slot = indx + 2; slot <= indxDest; slot++)
+                            {
+                                lstMoveup.Add((slot + 1).ToString());
+                            }
 
-                            lstvwScannedimg.Items[indx].Selected = false;
-                            lstvwScannedimg.Items[indx + 1].Selected = true;
-                            lstvwScannedimg.Items[indx + 1].EnsureVisible();
+                            it.Selected = false;
+                            itDest.Selected = true;
+                            itDest.EnsureVisible();
                         }
                         else
                         {
@@ -378,7 +419,12 @@ namespace VelleTor
                 if (MessageBox.Show("Are you sure to A4 ReArrange?", "Are you sure to A4 ReArrange?", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // The old thumbnails are dropped because bindscannedimages reloads everything
-                    // from the rearranged files.
+                    // from the rearranged files. The pending edits go with them: their numbers no
+                    // longer name the same pages.
+                    lstRotate.Clear();
+                    lstMoveup.Clear();
+                    lstMovedown.Clear();
+                    lstDelete.Clear();
                     imglstScannedImg.Images.Clear();
                     lstvwScannedimg.Clear();
                     lstvwScannedimg.Refresh();
@@ -401,7 +447,9 @@ namespace VelleTor
             }
             catch (Exception exa4)
             {
-
+                pcBoxLoading.Visible = false;
+                label1.Visible = false;
+                MessageBox.Show(exa4.Message);
             }
         }
 
@@ -434,6 +482,7 @@ namespace VelleTor
                     Image frstimg = Image.FromStream(new MemoryStream(File.ReadAllBytes(imgpath + "img" + 1 + ".jpg")));
                     frstimg.RotateFlip(RotateFlipType.Rotate270FlipNone);
                     frstimg.Save(imgpath + "img" + 1 + ".jpg", ImageFormat.Jpeg);
+                    frstimg.Dispose();
 
                     // Pages 2..n/2 fill slots 3, 5, 7 and onward.
                     arry = 3;
@@ -444,6 +493,7 @@ namespace VelleTor
                         Image locimg = Image.FromStream(new MemoryStream(File.ReadAllBytes(imgpath + "img" + arry.ToString() + ".jpg")));
                         locimg.RotateFlip(RotateFlipType.Rotate270FlipNone);
                         locimg.Save(imgpath + "img" + arry.ToString() + ".jpg", ImageFormat.Jpeg);
+                        locimg.Dispose();
                         arry = arry + 2;
                     }
                     // The remaining pages fill slots 2, 4, 6 and onward.
@@ -455,6 +505,7 @@ namespace VelleTor
                         Image locimg = Image.FromStream(new MemoryStream(File.ReadAllBytes(imgpath + "img" + arry.ToString() + ".jpg")));
                         locimg.RotateFlip(RotateFlipType.Rotate90FlipNone);
                         locimg.Save(imgpath + "img" + arry.ToString() + ".jpg", ImageFormat.Jpeg);
+                        locimg.Dispose();
                         arry = arry + 2;
                     }
 
@@ -462,6 +513,7 @@ namespace VelleTor
                     Image lstimg = Image.FromStream(new MemoryStream(File.ReadAllBytes(imgpath + "img" + imagescnt + ".jpg")));
                     lstimg.RotateFlip(RotateFlipType.Rotate90FlipNone);
                     lstimg.Save(imgpath + "img" + imagescnt + ".jpg", ImageFormat.Jpeg);
+                    lstimg.Dispose();
 
                 }
                 else
@@ -475,6 +527,7 @@ namespace VelleTor
                     Image frstimg = Image.FromStream(new MemoryStream(File.ReadAllBytes(imgpath + "img" + 1 + ".jpg")));
                     frstimg.RotateFlip(RotateFlipType.Rotate270FlipNone);
                     frstimg.Save(imgpath + "img" + 1 + ".jpg", ImageFormat.Jpeg);
+                    frstimg.Dispose();
 
                     arry = 3;
                     for (int j = 2; j <= mdlimgcnt; j++)
@@ -484,6 +537,7 @@ namespace VelleTor
                         Image locimg = Image.FromStream(new MemoryStream(File.ReadAllBytes(imgpath + "img" + arry.ToString() + ".jpg")));
                         locimg.RotateFlip(RotateFlipType.Rotate270FlipNone);
                         locimg.Save(imgpath + "img" + arry.ToString() + ".jpg", ImageFormat.Jpeg);
+                        locimg.Dispose();
                         arry = arry + 2;
                     }
                     arry = 2;
@@ -494,6 +548,7 @@ namespace VelleTor
                         Image locimg = Image.FromStream(new MemoryStream(File.ReadAllBytes(imgpath + "img" + arry.ToString() + ".jpg")));
                         locimg.RotateFlip(RotateFlipType.Rotate90FlipNone);
                         locimg.Save(imgpath + "img" + arry.ToString() + ".jpg", ImageFormat.Jpeg);
+                        locimg.Dispose();
                         arry = arry + 2;
                     }
 
@@ -501,7 +556,8 @@ namespace VelleTor
             }
             catch (Exception ex)
             {
-
+                // The caller tells the user; it must not reload and report success.
+                throw;
             }
         }
     }

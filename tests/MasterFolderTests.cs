@@ -34,11 +34,17 @@ namespace VelleTor.Tests
         /// Answers frmSelectMasterFolder as a user: types both folders and presses Start Processing. A dialog still
         /// open on the next look (a refused choice) is recorded with its message and closed.
         /// </summary>
-        static void ChooseFolders(frmMain main, string src, string dst)
+        static void ChooseFolders(frmMain main, string src, string dst, Action<frmimgProcess> page = null)
         {
             var clicked = new HashSet<Form>();
             Ui.Answer = f =>
             {
+                if (f is frmimgProcess && page != null)
+                {
+                    // Left to close itself once its page is done.
+                    page((frmimgProcess)f);
+                    return null;
+                }
                 if (!(f is frmSelectMasterFolder))
                 {
                     return DialogResult.OK;
@@ -60,20 +66,23 @@ namespace VelleTor.Tests
         {
             Ui.Run(() =>
             {
+                // A dot in a folder's name is not the start of the page's extension.
                 string src = Ui.NewFolder("masterfolder"), dst = Ui.NewFolder("masterfolder");
                 string p1 = Page(Path.Combine(src, "a"), "p1.jpg");
-                string p2 = Page(Path.Combine(src, "b"), "p2.jpg");
+                string p2 = Page(Path.Combine(src, "b.2"), "p2.jpg");
                 var main = Ui.StartMain();
-                ChooseFolders(main, src, dst);
+                // Each page's progress form, recorded while it shows; it must be a window of this (the UI) thread.
+                var progress = new HashSet<string>();
+                var savePaths = new Dictionary<string, string>();
+                bool onUiThread = true;
+                ChooseFolders(main, src, dst, f =>
+                {
+                    onUiThread &= !f.InvokeRequired;
+                    progress.Add(Ui.Get<Label>(f, "lblMsg").Text);
+                    savePaths[Ui.Get<string>(f, "imgPath")] = Ui.Get<string>(f, "saveFilePath");
+                });
                 Assert.True(Ui.Get<Timer>(main, "tmrFetchingfiles").Enabled);
 
-                // Each page's progress form runs on the worker's thread and closes itself. Under Mono two threads
-                // drawing at once can abort the process, so this thread draws nothing while a page is under way: it
-                // only looks at the form (recorded here) and waits for the program's DoWork handler to return.
-                var progress = new List<string>();
-                var savePaths = new Dictionary<string, string>();
-                bool pageDone = false;
-                Ui.Get<System.ComponentModel.BackgroundWorker>(main, "backgroundWorkerRecogSourceMaster").DoWork += (s, e) => pageDone = true;
                 // The steps the 5 s and 8 s timers call, run as soon as the program enables them.
                 var fetch = Ui.Get<Timer>(main, "tmrFetchingfiles");
                 var worker = Ui.Get<Timer>(main, "tmrCallWorkerSourceMaster");
@@ -85,38 +94,17 @@ namespace VelleTor.Tests
                     }
                     if (worker.Enabled)
                     {
-                        pageDone = false;
                         Ui.Call(main, "tmrCallWorkerSourceMaster_Tick", null, EventArgs.Empty);
-                        var end = DateTime.Now.AddSeconds(30);
-                        while (!pageDone && DateTime.Now < end)
-                        {
-                            try
-                            {
-                                foreach (var f in Application.OpenForms.OfType<frmimgProcess>().ToArray())
-                                {
-                                    string text = Ui.Get<Label>(f, "lblMsg").Text;
-                                    if (!progress.Contains(text))
-                                    {
-                                        progress.Add(text);
-                                    }
-                                    savePaths[Ui.Get<string>(f, "imgPath")] = Ui.Get<string>(f, "saveFilePath");
-                                }
-                            }
-                            catch (InvalidOperationException)
-                            {
-                                // The worker opened or closed the form meanwhile: looked at again.
-                            }
-                            System.Threading.Thread.Sleep(10);
-                        }
                     }
                     return Ui.Shown.Any(s => s.Contains("Save recognized text is completed!"));
                 });
 
                 Assert.True(Directory.Exists(Path.Combine(dst, "a")));
-                Assert.True(Directory.Exists(Path.Combine(dst, "b")));
+                Assert.True(Directory.Exists(Path.Combine(dst, "b.2")));
+                Assert.True(onUiThread);
                 Assert.Equal(new[] { "Recognizing page 1 of 2", "Recognizing page 2 of 2" }, progress.OrderBy(s => s));
                 Assert.Equal(Path.Combine(dst, "a", "p1"), savePaths[p1]);
-                Assert.Equal(Path.Combine(dst, "b", "p2"), savePaths[p2]);
+                Assert.Equal(Path.Combine(dst, "b.2", "p2"), savePaths[p2]);
                 string done = Ui.Shown.Single(s => s.Contains("Save recognized text is completed!"));
                 Assert.Contains(p1, done);
                 Assert.Contains(p2, done);

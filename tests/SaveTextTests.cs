@@ -61,9 +61,9 @@ namespace VelleTor.Tests
                 }
                 return Ui.Choose(f, target);
             };
-            int before = Ui.Shown.Count;
             Ui.Call(main, "SaveRecogTextToolStripMenuItem_Click", main, EventArgs.Empty);
-            Ui.PumpUntil(() => Ui.Shown.Skip(before).Any(s => s.Contains("completed") || s.Contains("recognized yet")));
+            // The save runs, with its dialogs, from this timer's tick.
+            Ui.PumpUntil(() => !Ui.Get<Timer>(main, "tmrSavingText").Enabled);
             return fileDialogs;
         }
 
@@ -100,15 +100,19 @@ namespace VelleTor.Tests
                 frmMain main = Ui.StartMain();
                 ListBox pages = Ui.Get<ListBox>(main, "lstBoxPages");
                 string scanned = Path.Combine(Application.StartupPath, "scannedimages") + Path.DirectorySeparatorChar;
-                for (int i = 1; i <= 2; i++)
+                // Page 1 is not recognized: each text is still named after its own page.
+                for (int i = 1; i <= 3; i++)
                 {
                     pages.Items.Add("img-" + i + ".jpg^" + scanned + "img" + i + ".jpg");
-                    main.setImageRecogText(scanned + "img" + i + ".jpg", i == 1 ? Page1 : Page2);
+                    if (i > 1)
+                    {
+                        main.setImageRecogText(scanned + "img" + i + ".jpg", i == 2 ? Page1 : Page2);
+                    }
                 }
                 string dir = Ui.NewFolder("savetext");
                 Save(main, "rdoAllPages", "rdoTextFile", dir, "rdoSeparateFile");
-                Assert.Equal(new[] { "img-1.txt", "img-2.txt" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(x => x));
-                Assert.Equal(Page2, File.ReadAllText(Path.Combine(dir, "img-2.txt"), Encoding.Unicode));
+                Assert.Equal(new[] { "img-2.txt", "img-3.txt" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(x => x));
+                Assert.Equal(Page2, File.ReadAllText(Path.Combine(dir, "img-3.txt"), Encoding.Unicode));
             });
         }
 
@@ -149,6 +153,23 @@ namespace VelleTor.Tests
                     // About four seconds of speech for the page's two sentences.
                     Assert.InRange(wave.TotalTime.TotalSeconds, 2, 10);
                 }
+            });
+        }
+
+        [Fact]
+        public void AFileThatCantBeWrittenIsReportedAndNotCompleted()
+        {
+            Ui.Run(() =>
+            {
+                frmMain main = OpenTwoPages();
+                // A folder stands where the file would go.
+                string dir = Ui.NewFolder("savetext");
+                Directory.CreateDirectory(Path.Combine(dir, "Page-1.pdf"));
+                Save(main, "rdoAllPages", "rdoPdfFile", dir, "rdoSeparateFile");
+                Assert.DoesNotContain(Ui.Shown, s => s.Contains("completed"));
+                var files = new FileHandling();
+                Assert.ThrowsAny<Exception>(() => files.SaveTextInPDdfFile(Page1, dir));
+                Assert.ThrowsAny<Exception>(() => files.SaveTextInMP3File(Page1, dir));
             });
         }
 

@@ -92,10 +92,10 @@ namespace VelleTor.Tests
         }
 
         /// <summary>
-        /// Opens the page editor from frmMain, runs the script on it once its pages are loaded, then saves.
-        /// Its confirmations are answered Yes.
+        /// Opens the page editor from frmMain, runs the script on it once its pages are loaded, then saves unless
+        /// told not to (the script closes it then). Its confirmations are answered Yes.
         /// </summary>
-        static void EditPages(frmMain main, Action<frmScannedImg, ListView> script)
+        static void EditPages(frmMain main, Action<frmScannedImg, ListView> script, bool save = true)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -108,7 +108,10 @@ namespace VelleTor.Tests
                 }
                 timer.Stop();
                 script(f, list);
-                Ui.Call(f, "btnSave_Click", null, EventArgs.Empty);
+                if (save)
+                {
+                    Ui.Call(f, "btnSave_Click", null, EventArgs.Empty);
+                }
             };
             Ui.Answer = f => f is frmScannedImg ? (DialogResult?)null
                 : f.Text.StartsWith("Are you sure") ? DialogResult.Yes : DialogResult.OK;
@@ -216,14 +219,64 @@ namespace VelleTor.Tests
         }
 
         [Fact]
-        public void A4RearrangeInterleavesTheHalvesFor5And6Pages()
+        public void MovesAndTurnsAreSavedAsShownAroundADeletedPage()
         {
             Ui.Run(() =>
             {
-                foreach (var order in new[] { new[] { 1, 4, 2, 5, 3 }, new[] { 1, 4, 2, 5, 3, 6 } })
+                var main = MainWithPages(4);
+                EditPages(main, (f, list) =>
+                {
+                    Select(f, list, 0, "btnMovedown_Click");
+                    Select(f, list, 2, "btnMoveup_Click");
+                    // Shown now: 2 3 1 4. Page 2 is turned where it stands, page 1 deleted, and page 4 moved up past
+                    // the deleted page's place.
+                    Select(f, list, 0, "btnRotate_Click");
+                    Select(f, list, 2, "btnDelete_Click");
+                    Select(f, list, 2, "btnMoveup_Click");
+                });
+                Assert.Equal(new[] { "300x120 TR", "140x300 TL", "130x300 TL" }, LookAll(3));
+                Assert.False(File.Exists(Path.Combine(Pages, "img4.jpg")));
+            });
+        }
+
+        [Fact]
+        public void PageEditorReportsAPageFileThatIsGone()
+        {
+            Ui.Run(() =>
+            {
+                var main = MainWithPages(3);
+                EditPages(main, (f, list) =>
+                {
+                    File.Delete(Path.Combine(Pages, "img1.jpg"));
+                    Select(f, list, 0, "btnRotate_Click");
+                    Ui.Call(f, "btnSave_Click", null, EventArgs.Empty);
+                    Ui.Call(f, "btnA4Rearrange_Click_1", null, EventArgs.Empty);
+                    f.Close();
+                }, false);
+                Assert.Equal(2, Ui.Shown.Count(s => s.Contains("img1.jpg")));
+                Assert.DoesNotContain(Ui.Shown, s => s.Contains("Changes has been saved") || s.Contains("Pages has been ReArranged"));
+            });
+        }
+
+        [Fact]
+        public void A4RearrangeInterleavesTheHalvesFor5And6PagesAndDropsEditsMadeBefore()
+        {
+            Ui.Run(() =>
+            {
+                // With 4 pages, a delete and a turn come first: they are dropped with the old view, so each page is
+                // turned by the rearrange alone and none is lost.
+                foreach (var order in new[] { new[] { 1, 4, 2, 5, 3 }, new[] { 1, 4, 2, 5, 3, 6 }, new[] { 1, 3, 2, 4 } })
                 {
                     var main = MainWithPages(order.Length);
-                    EditPages(main, (f, list) => Ui.Call(f, "btnA4Rearrange_Click_1", null, EventArgs.Empty));
+                    EditPages(main, (f, list) =>
+                    {
+                        if (order.Length == 4)
+                        {
+                            Select(f, list, 1, "btnDelete_Click");
+                            Select(f, list, 0, "btnRotate_Click");
+                        }
+                        Ui.Call(f, "btnA4Rearrange_Click_1", null, EventArgs.Empty);
+                    });
                     // Odd places take the first half turned 270 degrees (mark bottom-left), even places the
                     // second half turned 90 degrees (mark top-right).
                     var expected = order.Select((p, i) => "300x" + (100 + 10 * p) + (i % 2 == 0 ? " BL" : " TR"));
@@ -249,6 +302,54 @@ namespace VelleTor.Tests
                 Assert.Equal(130f, reader.GetPageSize(1).Width);
                 Assert.Equal(300f, reader.GetPageSize(1).Height);
                 reader.Close();
+            });
+        }
+
+        [Fact]
+        public void OpenedImagesAreSavedAsPdfAndAsImagesAndAnImageAlreadyThereIsReported()
+        {
+            Ui.Run(() =>
+            {
+                ClearPages();
+                string dir = Ui.NewFolder("scantest");
+                MakePage(Path.Combine(dir, "b.jpg"), 120, 300);
+                MakePage(Path.Combine(dir, "a.jpg"), 110, 300);
+                var main = Ui.StartMain();
+                Ui.Answer = f => Ui.Choose(f, "\"" + Path.Combine(dir, "b.jpg") + "\" \"" + Path.Combine(dir, "a.jpg") + "\"");
+                Ui.Call(main, "openToolStripMenuItem_Click", null, EventArgs.Empty);
+                string pdf = Path.Combine(dir, "book.pdf");
+                Ui.Answer = f => Ui.Choose(f, pdf);
+                Ui.Call(main, "saveImagesasPDFToolStripMenuItem_Click", null, EventArgs.Empty);
+                var reader = new iTextSharp.text.pdf.PdfReader(pdf);
+                Assert.Equal(2, reader.NumberOfPages);
+                // In list order, so the last page, whose size every page takes, is b.jpg.
+                Assert.Equal(120f, reader.GetPageSize(1).Width);
+                reader.Close();
+
+                string copies = Ui.NewFolder("scantest");
+                Ui.Answer = f => Ui.Choose(f, copies);
+                Ui.Call(main, "SaveImagetoolStripMenuItem2_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "110x300 TL", "120x300 TL" }, new[] { "img1.jpg", "img2.jpg" }.Select(n => Look(Path.Combine(copies, n))));
+                int before = Ui.Shown.Count;
+                Ui.Call(main, "SaveImagetoolStripMenuItem2_Click", null, EventArgs.Empty);
+                Assert.Contains(Ui.Shown.Skip(before), s => s.Contains(Path.Combine(copies, "img1.jpg")));
+                Assert.DoesNotContain(Ui.Shown.Skip(before), s => s.Contains("Images has been saved!"));
+            });
+        }
+
+        [Fact]
+        public void SaveAsPdfCancelledInItsFileDialogKeepsThePagesOnNewAndOnExit()
+        {
+            Ui.Run(() =>
+            {
+                var main = MainWithPages(2);
+                Ui.Answer = f => f is frmSaveDialog ? DialogResult.Yes : Ui.Choose(f, null);
+                Ui.Call(main, "newToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(2, Items(main).Count);
+                Ui.Call(main, "exitToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(2, Items(main).Count);
+                Assert.True(File.Exists(Path.Combine(Pages, "img2.jpg")));
+                Assert.Equal(2, Ui.Shown.Count(s => s.Contains("save the pages as PDF")));
             });
         }
 

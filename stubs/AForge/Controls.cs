@@ -23,6 +23,12 @@ namespace AForge.Controls
             ShowFrame(VideoSource.NextFrame());
         }
 
+        /// <summary>Stops playing: the frame shown is released.</summary>
+        public void Stop()
+        {
+            ShowFrame(null);
+        }
+
         /// <summary>A new Bitmap of the current frame; the next frame is shown after it.</summary>
         public Bitmap GetCurrentVideoFrame()
         {
