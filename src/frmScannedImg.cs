@@ -262,16 +262,7 @@ namespace VelleTor
                             imglstScannedImg.Images[indxDest] = newimgSource;
 
                             lstvwScannedimg.Refresh();
-                            // Saving swaps neighbouring files only: this page goes up slot by slot,
-                            // then the page it passed goes down to this page's slot.
-                            for (int slot = indx; slot > indxDest; slot--)
-                            {
-                                lstMoveup.Add((slot + 1).ToString());
-                            }
-                            for (int slot = indxDest + 2; slot <= indx; slot++)
-                            {
-                                lstMoveup.Add((slot + 1).ToString());
-                            }
+                            recordSwap(indxDest, indx);
 
                             // The selection follows the moved image so repeated clicks keep moving
                             // the same page.
@@ -320,14 +311,7 @@ namespace VelleTor
                             lstvwScannedimg.Refresh();
                             // Moving down is the page below moving up, so it goes into lstMoveup
                             // and every move is replayed in click order.
-                            for (int slot = indxDest; slot > indx; slot--)
-                            {
-                                lstMoveup.Add((slot + 1).ToString());
-                            }
-                            for (int slot = indx + 2; slot <= indxDest; slot++)
-                            {
-                                lstMoveup.Add((slot + 1).ToString());
-                            }
+                            recordSwap(indx, indxDest);
 
                             it.Selected = false;
                             itDest.Selected = true;
@@ -352,6 +336,23 @@ namespace VelleTor
               
             }
          
+        }
+
+        /// <summary>
+        /// Records the swap of the pages in the 0-based slots upper and lower (upper before lower).
+        /// Saving swaps neighbouring files only: the lower page goes up slot by slot, then the page it
+        /// passed goes down to the lower slot, so deleted pages' slots in between keep their places.
+        /// </summary>
+        private void recordSwap(int upper, int lower)
+        {
+            for (int slot = lower; slot > upper; slot--)
+            {
+                lstMoveup.Add((slot + 1).ToString());
+            }
+            for (int slot = upper + 2; slot <= lower; slot++)
+            {
+                lstMoveup.Add((slot + 1).ToString());
+            }
         }
 
         public void showMsgBox(String msg)
